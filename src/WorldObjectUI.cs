@@ -114,16 +114,14 @@ public class WorldObjectUI : UIDialog
 
 		if(ShowIcon)
 		{
-			WorldObject Object = WorldObject;
-			
 			AnimatedTextureAtlas Atlas = WorldObjectTexture;
 			
 			// Get the object's icon animation.
 			TextureAnimationEntry Animation = Atlas
-				.Animations[Object.Type.IconAnimations[Object.Icon]];
+				.Animations[WorldObject.Type.IconAnimations[WorldObject.Icon]];
 			
 			// Get the frame index.
-			int FrameIndex = (Object.Position.X + Object.Position.Y
+			int FrameIndex = (WorldObject.Position.X + WorldObject.Position.Y
 			                  + Mathf.FloorToInt(Time.time / Animation.FrameRate))
 				% Animation.NumFrames;
 			
